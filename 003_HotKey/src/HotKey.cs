@@ -364,6 +364,13 @@ namespace HotKey
         {
             int Wutheringheights;
             int num2;
+            // Mono raises EntryWritten on its watcher thread whatever SynchronizingObject says.
+            // This re-enters on the form's thread, as SynchronizingObject does on Windows.
+            if (InvokeRequired)
+            {
+                Invoke(new EntryWrittenEventHandler(this.eventLog1_EntryWritten), new object[] { sender, e });
+                return;
+            }
             try
             {
                 string[] strArray;

@@ -11,6 +11,10 @@ namespace MbnApi {
         Array GetInterfaces();
     }
 
+    [ComImport, Guid("DCBBBAB6-2001-4BBB-AAEE-338E368AF6FA"), TypeIdentifier, InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IMbnInterface {
+    }
+
     [ComImport, Guid("DCCCCAB6-201F-4BBB-AAEE-338E368AF6FA"), TypeIdentifier, InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IMbnRadio {
         MBN_RADIO SoftwareRadioState { get; }

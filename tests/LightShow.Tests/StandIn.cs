@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LightShow.Tests
+{
+    /// <summary>
+    /// The PowerBiosServer stand-in, started once for the test run with settings of its own: an
+    /// event log folder, a port and a mixer file. The tests read what it prints and type into it.
+    /// </summary>
+    public static class StandIn
+    {
+        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "lightshow-tests-" + Process.GetCurrentProcess().Id);
+        public static readonly string Mixer = Path.Combine(Folder, "mixer");
+        private static readonly List<string> lines = new List<string>();
+        private static readonly object gate = new object();
+        private static Process service;
+
+        /// <summary>Sets the settings and starts the stand-in, once; before any event log is used.</summary>
+        public static void Start()
+        {
+            lock (gate)
+            {
+                if (service == null)
+                    Launch();
+            }
+        }
+
+        private static void Launch()
+        {
+            Directory.CreateDirectory(Folder);
+            File.WriteAllText(Mixer, "30 0\n");
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(Folder, "log"));
+            Environment.SetEnvironmentVariable("LIGHTSHOW_MIXER", Mixer);
+            Environment.SetEnvironmentVariable("LIGHTSHOW_PRODUCT_ID", null);
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            Environment.SetEnvironmentVariable("POWERBIOSSERVER_PORT", ((IPEndPoint)probe.LocalEndpoint).Port.ToString());
+            probe.Stop();
+
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PowerBiosServer.exe");
+            service = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            });
+            service.OutputDataReceived += (sender, e) => { lock (lines) { if (e.Data != null) lines.Add(e.Data); } };
+            service.ErrorDataReceived += (sender, e) => { lock (lines) { if (e.Data != null) lines.Add("stderr " + e.Data); } };
+            service.BeginOutputReadLine();
+            service.BeginErrorReadLine();
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => service.Kill();
+            Assert.True(WaitUntil(() => { lock (lines) { return lines.Any(line => line.StartsWith("listening")); } }, 30000), "the service stand-in did not start: " + string.Join("\n", lines));
+        }
+
+        public static int Mark
+        {
+            get { lock (lines) { return lines.Count; } }
+        }
+
+        /// <summary>The commands that the stand-in printed from mark on, as "command n value".</summary>
+        public static List<string> Since(int mark)
+        {
+            lock (lines)
+            {
+                return lines.Skip(mark).Where(line => line.StartsWith("command ")).ToList();
+            }
+        }
+
+        public static bool Printed(int mark, string line, int milliseconds = 10000)
+        {
+            return WaitUntil(() => Since(mark).Contains(line), milliseconds);
+        }
+
+        /// <summary>Waits until the stand-in has printed count commands from mark on, and gives them.</summary>
+        public static List<string> Commands(int mark, int count)
+        {
+            WaitUntil(() => Since(mark).Count >= count, 10000);
+            Thread.Sleep(200);
+            return Since(mark);
+        }
+
+        /// <summary>Presses a hotkey: the line goes into OutLog as the service writes it.</summary>
+        public static void Press(string line)
+        {
+            service.StandardInput.WriteLine(line);
+            service.StandardInput.Flush();
+        }
+
+        public static bool WaitUntil(Func<bool> condition, int milliseconds)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.ElapsedMilliseconds > milliseconds)
+                    return false;
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+    }
+}
