@@ -61,6 +61,7 @@ namespace LightShow.Tests
         }
     }
 
+    [Collection("Service stand-in")]
     [TestCaseOrderer("LightShow.Tests.ByName", "LightShow.Tests")]
     public class HotKeyTests : IClassFixture<LightShowFixture>
     {
@@ -218,6 +219,22 @@ namespace LightShow.Tests
             MethodInfo onKeyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
             app.Form.Invoke(new Action(() => onKeyDown.Invoke(app.Form, new object[] { keys })));
             Assert.True(keys.Handled);
+        }
+
+        // Job 11: Mono never raises PowerModeChanged, so the handler is called as it would raise it.
+        // After resume the speaker is read again, profile 13 is set and the menu is back to 5 second.
+        [Fact]
+        public void Step13_ResumeReadsTheSpeakerAgain()
+        {
+            MethodInfo powerModeChanged = typeof(HotKey.HotKey).GetMethod("powerModeChanged", BindingFlags.Instance | BindingFlags.NonPublic);
+            app.Form.Invoke(new Action(() => powerModeChanged.Invoke(app.Form, new object[] { null, new PowerModeChangedEventArgs(PowerModes.Suspend) })));
+            File.WriteAllText(StandIn.Mixer, "42 1\n");
+            app.Form.Invoke(new Action(() => powerModeChanged.Invoke(app.Form, new object[] { null, new PowerModeChangedEventArgs(PowerModes.Resume) })));
+            Assert.True(app.Get<ToolStripMenuItem>("toolStripMenuItem4").Checked);
+            Assert.False(app.Get<ToolStripMenuItem>("toolStripMenuItem5").Checked);
+            Assert.True(StandIn.WaitUntil(() => HotKey.CallingVariations.GetEQ() == 13, 10000));
+            Assert.Equal(42, app.Get<int>("VolumeNow"));
+            Assert.True(app.Get<bool>("MuteNow"));
         }
 
         // Job 10: Exit ends the program.

@@ -11,6 +11,7 @@ namespace LightShow.Tests
     /// KB's rules, through Global.myKB as the program uses it, with the service stand-in printing
     /// every word sent.
     /// </summary>
+    [Collection("Service stand-in")]
     public class LEDKBTests
     {
         public const string Key = "HKEY_CURRENT_USER\\Software\\hotkey\\LEDKB";

@@ -8,10 +8,23 @@ using System.Net.Sockets;
 using System.Threading;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace LightShow.Tests
 {
+    /// <summary>All the tests share the one stand-in, which ends with them.</summary>
+    [CollectionDefinition("Service stand-in")]
+    public class ServiceStandIn : ICollectionFixture<ServiceStandIn>, IDisposable
+    {
+        public ServiceStandIn()
+        {
+            StandIn.Start();
+        }
+
+        public void Dispose()
+        {
+            StandIn.Stop();
+        }
+    }
+
     /// <summary>
     /// The PowerBiosServer stand-in, started once for the test run with settings of its own: an
     /// event log folder, a port and a mixer file. The tests read what it prints and type into it.
@@ -41,6 +54,7 @@ namespace LightShow.Tests
             Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(Folder, "log"));
             Environment.SetEnvironmentVariable("LIGHTSHOW_MIXER", Mixer);
             Environment.SetEnvironmentVariable("LIGHTSHOW_PRODUCT_ID", null);
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "asound.conf"));
             TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             Environment.SetEnvironmentVariable("POWERBIOSSERVER_PORT", ((IPEndPoint)probe.LocalEndpoint).Port.ToString());
@@ -58,8 +72,16 @@ namespace LightShow.Tests
             service.ErrorDataReceived += (sender, e) => { lock (lines) { if (e.Data != null) lines.Add("stderr " + e.Data); } };
             service.BeginOutputReadLine();
             service.BeginErrorReadLine();
-            AppDomain.CurrentDomain.ProcessExit += (sender, e) => service.Kill();
             Assert.True(WaitUntil(() => { lock (lines) { return lines.Any(line => line.StartsWith("listening")); } }, 30000), "the service stand-in did not start: " + string.Join("\n", lines));
+        }
+
+        public static void Stop()
+        {
+            lock (gate)
+            {
+                if (service != null && !service.HasExited)
+                    service.Kill();
+            }
         }
 
         public static int Mark
