@@ -39,11 +39,17 @@ namespace LightShow.Tests
             StandIn.WaitUntil(() => Get<NotifyIcon>("notifyIcon1").Visible, 60000);
         }
 
+        /// <summary>Reads on the form's thread.</summary>
+        public T On<T>(Func<T> read)
+        {
+            return (T)Form.Invoke(new Func<object>(() => read()));
+        }
+
         /// <summary>A field of the form, read on the form's thread.</summary>
         public T Get<T>(string name)
         {
             FieldInfo field = typeof(HotKey.HotKey).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
-            return (T)Form.Invoke(new Func<object>(() => field.GetValue(Form)));
+            return On(() => (T)field.GetValue(Form));
         }
 
         public void Click(string item)
@@ -86,7 +92,7 @@ namespace LightShow.Tests
             {
                 Assert.Contains(outLog.Entries.Cast<EventLogEntry>(), entry => entry.Message == "LightShow Start");
             }
-            Assert.Equal(0.0, (double)app.Form.Invoke(new Func<object>(() => app.Form.Opacity)));
+            Assert.Equal(0.0, app.On(() => app.Form.Opacity));
         }
 
         // Job 2: mute state, then volume level, each acknowledged, then the tray icon.
@@ -173,10 +179,10 @@ namespace LightShow.Tests
             for (int profile = 0; profile < 3; profile++)
             {
                 StandIn.Press("Arg001^178");
-                Assert.True(StandIn.WaitUntil(() => ((string)app.Form.Invoke(new Func<object>(() => label.Text))).Trim() == names[profile], 5000), names[profile]);
+                Assert.True(StandIn.WaitUntil(() => app.On(() => label.Text).Trim() == names[profile], 5000), names[profile]);
                 Assert.Equal(profile, HotKey.CallingVariations.GetEQ());
             }
-            Assert.True(StandIn.WaitUntil(() => (string)app.Form.Invoke(new Func<object>(() => label.Text)) == "", 5000));
+            Assert.True(StandIn.WaitUntil(() => app.On(() => label.Text) == "", 5000));
         }
 
         // Job 7: 250 does nothing; 177 passes command 196 on.
