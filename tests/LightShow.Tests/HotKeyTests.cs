@@ -25,7 +25,6 @@ namespace LightShow.Tests
 
         public LightShowFixture()
         {
-            StandIn.Start();
             Start = StandIn.Mark;
             File.WriteAllText(StandIn.Mixer, "30 0\n");
             Registry.SetValue(LEDKBTests.Key, "LEDKBColor", 0x421);

@@ -19,7 +19,6 @@ namespace LightShow.Tests
 
         public LEDKBTests()
         {
-            StandIn.Start();
             Environment.SetEnvironmentVariable("LIGHTSHOW_PRODUCT_ID", null);
             kb = SharedKB();
             kb.KBeffect = 0;

@@ -34,20 +34,10 @@ namespace LightShow.Tests
         public static readonly string Folder = Path.Combine(Path.GetTempPath(), "lightshow-tests-" + Process.GetCurrentProcess().Id);
         public static readonly string Mixer = Path.Combine(Folder, "mixer");
         private static readonly List<string> lines = new List<string>();
-        private static readonly object gate = new object();
         private static Process service;
 
-        /// <summary>Sets the settings and starts the stand-in, once; before any event log is used.</summary>
+        /// <summary>Sets the settings and starts the stand-in, before any event log is used.</summary>
         public static void Start()
-        {
-            lock (gate)
-            {
-                if (service == null)
-                    Launch();
-            }
-        }
-
-        private static void Launch()
         {
             Directory.CreateDirectory(Folder);
             File.WriteAllText(Mixer, "30 0\n");
@@ -77,11 +67,8 @@ namespace LightShow.Tests
 
         public static void Stop()
         {
-            lock (gate)
-            {
-                if (service != null && !service.HasExited)
-                    service.Kill();
-            }
+            if (!service.HasExited)
+                service.Kill();
         }
 
         public static int Mark
