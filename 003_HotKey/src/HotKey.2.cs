@@ -97,24 +97,24 @@ namespace HotKey
         /// the whole duration.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("kernel32.dll")]
-        public static extern void Sleep(long dwMilliseconds); // Sleep function from Kernel32.dll
+        public static extern void Sleep(int dwMilliseconds); // Sleep function from Kernel32.dll
         /// <summary>
         /// The explicit ANSI entry point matches the default Ansi marshaling of the string
         /// argument. A Unicode name passed here would not be found.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("kernel32", EntryPoint = "GetModuleHandleA")]
-        public static extern int GetModuleHandle(String lpModuleName); // Get handle of a loaded module from Kernel32
+        public static extern IntPtr GetModuleHandle(String lpModuleName); // Get handle of a loaded module from Kernel32
 
 
         /// <summary>
         /// The desktop window handle is owned by the system and must never be destroyed.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("User32")]
-        public static extern long GetDesktopWindow(); // Get desktop window handle
+        public static extern IntPtr GetDesktopWindow(); // Get desktop window handle
         [System.Runtime.InteropServices.DllImport("user32")]
-        public static extern long SetForegroundWindow(long hWnd); // Set active windows handle
+        public static extern bool SetForegroundWindow(IntPtr hWnd); // Set active windows handle
         [System.Runtime.InteropServices.DllImport("user32")]
-        public static extern long GetForegroundWindow(); // Get active windows handle 
+        public static extern IntPtr GetForegroundWindow(); // Get active windows handle 
 
 
         /// <summary>
@@ -142,11 +142,11 @@ namespace HotKey
         /// </summary>
         [System.Runtime.InteropServices.DllImport("user32", EntryPoint = "mouse_event", ExactSpelling = true, CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
         public static extern void mouse_event(
-            long dwFlags,
-            long dx,
-            long dy,
-            long cButtons,
-            long dwExtraInfo
+            int dwFlags,
+            int dx,
+            int dy,
+            int cButtons,
+            IntPtr dwExtraInfo
             ); //mouse event
 
         /// <summary>
@@ -154,20 +154,31 @@ namespace HotKey
         /// handle. The system has a limited pool of common DCs.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("user32")]
-        public static extern IntPtr GetDC(long hWnd);
+        public static extern IntPtr GetDC(IntPtr hWnd);
 
         /// <summary>
         /// Pass the same hWnd that was given to GetDC, together with the DC it returned.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("user32")]
-        public static extern long ReleaseDC(long hWnd, long hDC);
+        public static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
 
         /// <summary>
         /// Invalidating only marks the area for repaint; drawing happens later when the owner
         /// processes WM_PAINT.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("user32")]
-        public static extern long InvalidateRect(long hwnd, Rectangle lpRect, long bErase);
+        public static extern bool InvalidateRect(IntPtr hwnd, ref RECT lpRect, bool bErase);
+
+        /// <summary>
+        /// The rectangle InvalidateRect takes: its edges, not a size, as 32-bit ints in this order.
+        /// </summary>
+        public struct RECT
+        {
+            public int Left;
+            public int Top;
+            public int Right;
+            public int Bottom;
+        }
 
         /// <summary>
         /// Structure contain information about the system power state.

@@ -63,11 +63,11 @@ namespace HotKey
         private int newLED = 0;
 
         [DllImport("user32.dll", CharSet = CharSet.None, ExactSpelling = false)]
-        private static extern int GetDesktopWindow();
+        private static extern IntPtr GetDesktopWindow();
         [DllImport("user32.dll", CharSet = CharSet.None, ExactSpelling = false)]
-        private static extern void mouse_event(long dwFlags, long dx, long dy, long cButtons, long dwExtraInfo);
+        private static extern void mouse_event(int dwFlags, int dx, int dy, int cButtons, IntPtr dwExtraInfo);
         [DllImport("user32.dll", CharSet = CharSet.None, ExactSpelling = false)]
-        private static extern int SetForegroundWindow(long hwnd);
+        private static extern bool SetForegroundWindow(IntPtr hwnd);
 
         public HotKey()
         {
@@ -112,8 +112,8 @@ namespace HotKey
             MuteNow = device.AudioEndpointVolume.Mute;
             Enumdevice = DevEnum.EnumerateAudioEndPoints(EDataFlow.eRender, EDeviceState.DEVICE_STATEMASK_ALL);
             AudioCounter = Enumdevice.Count;
-            // Volume notifications are subscribed only when there are 1 to 5 render endpoints,
-            // counting disabled and unplugged ones. With more than 5, none are subscribed.
+            // Volume notifications are subscribed on each render endpoint when there are 1 to 5,
+            // counting disabled and unplugged ones. With more than 5, only the default device is.
             // Endpoint 0 replaces the default device in the field, but VolumeNow and MuteNow were
             // already read from the default device.
             if (AudioCounter == 1)
@@ -160,6 +160,10 @@ namespace HotKey
                 device3.AudioEndpointVolume.OnVolumeNotification += new AudioEndpointVolumeNotificationDelegate(this.AudioEndpointVolume_OnVolumeNotification);
                 device4 = Enumdevice[4];
                 device4.AudioEndpointVolume.OnVolumeNotification += new AudioEndpointVolumeNotificationDelegate(this.AudioEndpointVolume_OnVolumeNotification);
+            }
+            else
+            {
+                device.AudioEndpointVolume.OnVolumeNotification += new AudioEndpointVolumeNotificationDelegate(this.AudioEndpointVolume_OnVolumeNotification);
             }
 
             myPlayer.Stream = Resources.Windows_User_Account_Control;
@@ -425,8 +429,10 @@ namespace HotKey
                                 // the text height fits panel2.
                                 while (label1.Height > panel2.Height)
                                 {
+                                    Font oldFont = label1.Font;
                                     emSize = label1.Font.SizeInPoints;
                                     label1.Font = new Font("Times New Roman", emSize - 1F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                                    oldFont.Dispose();
                                 }
                                 // The overlay is shown without taking focus, after Hide at the top
                                 // of this branch. timer1 then keeps it fully visible for 1.5 s
@@ -790,10 +796,10 @@ namespace HotKey
             if (e.Alt && e.KeyCode == Keys.F4)
             {
                 e.Handled = true;
-                int num = GetDesktopWindow();
+                IntPtr num = GetDesktopWindow();
                 SetForegroundWindow(num);
-                mouse_event(0x8002, 0L, 0L, 0L, 0L);
-                mouse_event(0x8004, 0L, 0L, 0L, 0L);
+                mouse_event(0x8002, 0, 0, 0, IntPtr.Zero);
+                mouse_event(0x8004, 0, 0, 0, IntPtr.Zero);
             } 
         }
 

@@ -1,5 +1,6 @@
 /* Stand-in for the four user32.dll entries that LightShow calls: there are no Windows windows
  * here, so each does nothing and returns 0. */
+#include <stdint.h>
 #include <stdio.h>
 
 int ShowWindow(void *hwnd, int cmd_show)
@@ -8,19 +9,19 @@ int ShowWindow(void *hwnd, int cmd_show)
     return 0;
 }
 
-int GetDesktopWindow(void)
+void *GetDesktopWindow(void)
 {
     fprintf(stderr, "user32 GetDesktopWindow\n");
     return 0;
 }
 
-int SetForegroundWindow(long hwnd)
+int SetForegroundWindow(void *hwnd)
 {
-    fprintf(stderr, "user32 SetForegroundWindow %ld\n", hwnd);
+    fprintf(stderr, "user32 SetForegroundWindow %p\n", hwnd);
     return 0;
 }
 
-void mouse_event(long flags, long dx, long dy, long buttons, long extra)
+void mouse_event(uint32_t flags, uint32_t dx, uint32_t dy, uint32_t buttons, uintptr_t extra)
 {
-    fprintf(stderr, "user32 mouse_event 0x%lx\n", flags);
+    fprintf(stderr, "user32 mouse_event 0x%x\n", flags);
 }

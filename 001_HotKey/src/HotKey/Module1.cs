@@ -37,7 +37,7 @@ namespace Hotkey
         public static extern int SetVolume(int volume);
 
         [DllImport("kernel32.dll", EntryPoint = "Sleep", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        public static extern void Sleep(long dwMilliseconds);
+        public static extern void Sleep(int dwMilliseconds);
 
         public static int volume;
 
@@ -46,16 +46,16 @@ namespace Hotkey
         /// string as a writable buffer and copies it back into the reference.
         /// </summary>
         [DllImport("kernel32", EntryPoint = "GetModuleHandleA", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        public static extern int GetModuleHandle([MarshalAs(UnmanagedType.VBByRefStr)] ref string lpModuleName);
+        public static extern IntPtr GetModuleHandle([MarshalAs(UnmanagedType.VBByRefStr)] ref string lpModuleName);
 
         [DllImport("User32", EntryPoint = "GetDesktopWindow", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        public static extern long GetDesktopWindow();
+        public static extern IntPtr GetDesktopWindow();
 
         [DllImport("user32", EntryPoint = "SetForegroundWindow", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        public static extern long SetForegroundWindow(long hWnd);
+        public static extern bool SetForegroundWindow(IntPtr hWnd);
 
         [DllImport("user32", EntryPoint = "GetForegroundWindow", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        public static extern long GetForegroundWindow();
+        public static extern IntPtr GetForegroundWindow();
 
         /// <summary>
         /// The powerlife imports bind by export ordinal, not by name, so the C# method names are
@@ -97,19 +97,19 @@ namespace Hotkey
         /// the button held.
         /// </summary>
         [DllImport("user32", EntryPoint = "mouse_event", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        public static extern void mouse_event(long dwFlags, long dx, long dy, long cButtons, long dwExtraInfo);
+        public static extern void mouse_event(int dwFlags, int dx, int dy, int cButtons, IntPtr dwExtraInfo);
 
         /// <summary>
         /// Each DC obtained here must be handed back through ReleaseDC with the same window handle.
         /// </summary>
         [DllImport("user32", EntryPoint = "GetDC", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        public static extern IntPtr GetDC(long hWnd);
+        public static extern IntPtr GetDC(IntPtr hWnd);
 
         [DllImport("user32", EntryPoint = "ReleaseDC", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        public static extern long ReleaseDC(long hWnd, long hDC);
+        public static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
 
         [DllImport("user32", EntryPoint = "InvalidateRect", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
-        public static extern long InvalidateRect(long hwnd, Rectangle lpRect, long bErase);
+        public static extern bool InvalidateRect(IntPtr hwnd, ref Module1.RECT lpRect, bool bErase);
 
         public const int MOUSEEVENTF_LEFTDOWN = 2;
 
@@ -130,6 +130,17 @@ namespace Hotkey
         public const int MOUSEEVENTF_RIGHTDOWN = 8;
 
         public const int MOUSEEVENTF_RIGHTUP = 16;
+
+        /// <summary>
+        /// The rectangle InvalidateRect takes: its edges, not a size, as 32-bit ints in this order.
+        /// </summary>
+        public struct RECT
+        {
+            public int Left;
+            public int Top;
+            public int Right;
+            public int Bottom;
+        }
 
         /// <summary>
         /// A C# struct is laid out sequentially by default, so the fields must keep this order and
