@@ -142,10 +142,14 @@ namespace LightShow.Tests
             kb.KBeffect = 1;
             kb.color2 = 5;
             typeof(KB).GetField("KBeffect5Use", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(kb, false);
+            int mark = StandIn.Mark;
             Tick(kb, "KBeffect5");
             kb.LEDKB -= listener;
             kb.KBeffect = 2;
             Assert.Equal(new[] { "KBeffect 9", "changecolor 3", "KBeffect 1", "closecolor 1", "closecolor 2", "closecolor 3" }, heard);
+            // The tick's word goes out without the enable flags; waiting for it keeps it out of the
+            // next test.
+            Assert.Equal(new[] { "command 231 268436513" }, StandIn.Commands(mark, 1));
         }
 
         // Job 13 beside the program's own start: another saved effect, then none.

@@ -98,9 +98,14 @@ namespace LightShow.Tests
             return Since(mark);
         }
 
-        /// <summary>Presses a hotkey: the line goes into OutLog as the service writes it.</summary>
+        /// <summary>
+        /// Presses a hotkey: the line goes into OutLog as the service writes it. Mono's event log
+        /// drops an entry that comes while it is still ending the notice of the one before, so the
+        /// press waits for that first.
+        /// </summary>
         public static void Press(string line)
         {
+            Thread.Sleep(300);
             service.StandardInput.WriteLine(line);
             service.StandardInput.Flush();
         }
