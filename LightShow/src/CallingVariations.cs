@@ -99,11 +99,11 @@ namespace HotKey
         [System.Runtime.InteropServices.DllImport("EDdll.dll")]
         public static extern byte GetEQ();
         /// <summary>
-        /// Whether p1 is accepted depends on the driver, so check the int result before assuming
+        /// Whether eq is accepted depends on the driver, so check the int result before assuming
         /// the equalizer changed.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("EDdll.dll")]
-        public static extern int SetEQ(int p1);
+        public static extern int SetEQ(int eq);
 
         /// <summary>
         /// ExactSpelling makes the runtime look up "mouse_event" only, without trying A or W

@@ -170,7 +170,7 @@ namespace HotKey
 
             // This forces the sound profile to 13 and sets EQ to 6, so the first profile hotkey
             // press wraps round to 0.
-            SetSoudEQ(13);
+            SetSoundEQ(13);
             EQ = 6;
 
             SetMuteReady = false;
@@ -366,8 +366,8 @@ namespace HotKey
 
         private void eventLog1_EntryWritten(object sender, EntryWrittenEventArgs e)
         {
-            int Wutheringheights;
-            int num2;
+            int code;
+            int result;
             // Mono raises EntryWritten on its watcher thread whatever SynchronizingObject says.
             // This re-enters on the form's thread, as SynchronizingObject does on Windows.
             if (InvokeRequired)
@@ -389,9 +389,9 @@ namespace HotKey
                 }
                 else if ((strArray = Message.Split(new char[] { '^' }))[0] == "Arg001")
                 {
-                    Wutheringheights = Convert.ToInt32(strArray[1]);
+                    code = Convert.ToInt32(strArray[1]);
                     Hide();
-                    switch (Wutheringheights)
+                    switch (code)
                     {
                         // ECAdj is left true here, so volume notifications are ignored after this
                         // command until the Arg068 branch or VolumeInitUse clears it.
@@ -411,17 +411,17 @@ namespace HotKey
                             Opacity = 0.9;
                             if (EQ < 6)
                             {
-                                num2 = CallingVariations.SetEQ(EQ);
+                                result = CallingVariations.SetEQ(EQ);
                                 label1.Text = EQString(EQ);
                             }
                             else
                             {
-                                num2 = CallingVariations.SetEQ(13);
+                                result = CallingVariations.SetEQ(13);
                                 label1.Text = "None";
                             }
                             // When SetEQ returns 99, the overlay, the timer and the beep are
                             // skipped. The label text is still updated.
-                            if (num2 != 99)
+                            if (result != 99)
                             {
                                 Size = picHotKey.Size;
                                 float emSize = label1.Width;
@@ -496,9 +496,9 @@ namespace HotKey
                     // applied so the resulting notification is not sent back. Any other level
                     // keeps the previous _volume and LED values.
                     ECAdj = true;
-                    Wutheringheights = Convert.ToInt32(strArray[1]);
+                    code = Convert.ToInt32(strArray[1]);
                     Beep();
-                    switch (Wutheringheights)
+                    switch (code)
                     {
                         case 0:
                             _volume = 0;
@@ -599,9 +599,9 @@ namespace HotKey
             }
         }
 
-        public string EQString(int p1)
+        public string EQString(int eq)
         {
-            switch (p1)
+            switch (eq)
             {
                 case 0:
                     return "  Pop";
@@ -803,7 +803,7 @@ namespace HotKey
             } 
         }
 
-        private void SetSoudEQ(int EQ)
+        private void SetSoundEQ(int EQ)
         {
             try
             {
@@ -831,7 +831,7 @@ namespace HotKey
             MuteNow = deviceS3.AudioEndpointVolume.Mute;
             SetMuteReady = false;
             SetVolumeReady = false;
-            SetSoudEQ(13);
+            SetSoundEQ(13);
             EQ = 6;
         }
 

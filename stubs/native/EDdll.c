@@ -4,10 +4,10 @@
 
 static int profile;
 
-int SetEQ(int p1)
+int SetEQ(int eq)
 {
-    profile = p1;
-    fprintf(stderr, "EDdll SetEQ %d\n", p1);
+    profile = eq;
+    fprintf(stderr, "EDdll SetEQ %d\n", eq);
     return 0;
 }
 
