@@ -395,12 +395,12 @@ namespace HotKey
                     {
                         // ECAdj is left true here, so volume notifications are ignored after this
                         // command until the Arg068 branch or VolumeInitUse clears it.
-                        case 0xb1:
+                        case 177:
                             ECAdj = true;
-                            serviceController1.ExecuteCommand(0xC4);
+                            serviceController1.ExecuteCommand(196);
                             return;
 
-                        case 0xb2:
+                        case 178:
                             timer1.Stop();
                             timer2.Stop();
                             // EQ cycles through 0..6. Values 0..5 go to SetEQ unchanged, and 6 is
@@ -443,10 +443,10 @@ namespace HotKey
                             }
                             return;
 
-                        case 0xb3:
-                        case 0xb4:
+                        case 179:
+                        case 180:
                         case 222:
-                        case 0xdf:
+                        case 223:
                             Beep();
                             return;
 
@@ -456,7 +456,7 @@ namespace HotKey
                         // Get251 must be set before SetMute, because the mute change raises a
                         // notification that has to be skipped once. MuteNow is flipped first so
                         // that handler sees no difference.
-                        case 0xfb:
+                        case 251:
                             Get251 = true;
                             if (!MuteNow)
                             {
@@ -473,19 +473,19 @@ namespace HotKey
 
                         // The service acknowledges the volume and mute state it has received.
                         // VolumeInitUse stops resending once both flags are set.
-                        case 0xb5:
+                        case 181:
                             SetVolumeReady = true;
                             return;
 
-                        case 0xb6:
+                        case 182:
                             // Clearing Get251 here drops any pending skip, so the next mute
                             // notification is reported.
                             SetMuteReady = true;
                             Get251 = false;
                             return;
 
-                        case 0xf4:
-                        case 0xf5:
+                        case 244:
+                        case 245:
                             Beep();
                             return;
                     }
@@ -515,17 +515,17 @@ namespace HotKey
                             break;
 
                         case 2:
-                            _volume = 0x1c;
+                            _volume = 28;
                             LED = 2;
                             break;
 
                         case 3:
-                            _volume = 0x2a;
+                            _volume = 42;
                             LED = 3;
                             break;
 
                         case 4:
-                            _volume = 0x38;
+                            _volume = 56;
                             LED = 4;
                             break;
 
@@ -535,7 +535,7 @@ namespace HotKey
                             break;
 
                         case 6:
-                            _volume = 0x54;
+                            _volume = 84;
                             LED = 6;
                             break;
 
@@ -798,8 +798,8 @@ namespace HotKey
                 e.Handled = true;
                 IntPtr num = GetDesktopWindow();
                 SetForegroundWindow(num);
-                mouse_event(0x8002, 0, 0, 0, IntPtr.Zero);
-                mouse_event(0x8004, 0, 0, 0, IntPtr.Zero);
+                mouse_event(CallingVariations.MOUSEEVENTF_ABSOLUTE | CallingVariations.MOUSEEVENTF_LEFTDOWN, 0, 0, 0, IntPtr.Zero);
+                mouse_event(CallingVariations.MOUSEEVENTF_ABSOLUTE | CallingVariations.MOUSEEVENTF_LEFTUP, 0, 0, 0, IntPtr.Zero);
             } 
         }
 
