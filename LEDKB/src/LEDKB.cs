@@ -424,7 +424,7 @@ namespace LEDKB
         public void KBeffect3()
 	    {
             Registry.SetValue("HKEY_CURRENT_USER\\Software\\hotkey\\LEDKB", "LEDKBEffect", 7);
-            eventLog1.WriteEntry(Convert.ToString((uint)(7 << 28)));
+            eventLog1.WriteEntry(Convert.ToString(7u << 28));
             Thread.Sleep(50);
             serviceController1.ExecuteCommand(231);
         }

@@ -184,9 +184,7 @@ namespace HotKey
             // thread before any fields, the event log or the service controller are touched.
             if (InvokeRequired)
             {
-                object[] args = new object[1];
-                args[0] = data;
-                Invoke(new AudioEndpointVolumeNotificationDelegate(this.AudioEndpointVolume_OnVolumeNotification), args);
+                Invoke(new AudioEndpointVolumeNotificationDelegate(this.AudioEndpointVolume_OnVolumeNotification), new object[] { data });
             }
             else
             {
@@ -226,7 +224,7 @@ namespace HotKey
                                 serviceController1.ExecuteCommand(177);
                             }
                         }
-                        MuteNow = (bool)data.Muted;
+                        MuteNow = data.Muted;
                         return;
                     }
                     else if (VolumeNow != value)
@@ -384,8 +382,7 @@ namespace HotKey
                     // On "Hotkey Star" the service is ready. VolumeInitUse starts pushing the
                     // current mute, then volume, state every 4 s until both are acknowledged.
                     VolumeInitUse.Start();
-                    Form Init = new LightShow.Init();
-                    Init.Show();
+                    new LightShow.Init().Show();
                 }
                 else if ((strArray = Message.Split(new char[] { '^' }))[0] == "Arg001")
                 {
@@ -552,7 +549,6 @@ namespace HotKey
             catch
             {
             }
-            return;
         }
 
         private void HotKey_Load(object sender, EventArgs e)
@@ -796,8 +792,7 @@ namespace HotKey
             if (e.Alt && e.KeyCode == Keys.F4)
             {
                 e.Handled = true;
-                IntPtr num = GetDesktopWindow();
-                SetForegroundWindow(num);
+                SetForegroundWindow(GetDesktopWindow());
                 mouse_event(CallingVariations.MOUSEEVENTF_ABSOLUTE | CallingVariations.MOUSEEVENTF_LEFTDOWN, 0, 0, 0, IntPtr.Zero);
                 mouse_event(CallingVariations.MOUSEEVENTF_ABSOLUTE | CallingVariations.MOUSEEVENTF_LEFTUP, 0, 0, 0, IntPtr.Zero);
             } 
@@ -807,7 +802,7 @@ namespace HotKey
         {
             try
             {
-                int num = CallingVariations.SetEQ(EQ);
+                CallingVariations.SetEQ(EQ);
                 // This re-sends the profile every 100 ms until GetEQ reports it, with no limit on
                 // retries. Exceptions stop the loop silently.
                 for (int eQ = CallingVariations.GetEQ(); eQ != EQ; eQ = CallingVariations.GetEQ())
