@@ -82,7 +82,7 @@ namespace LightShow.Tests
             return File.ReadAllText(StandIn.Mixer).Trim();
         }
 
-        // Job 1: the start waits for the service, sets profile 13, says so in OutLog and hides.
+        // The start waits for the service, sets profile 13, says so in OutLog and hides.
         [Fact]
         public void Step01_StartSetsProfile13AndTellsTheService()
         {
@@ -94,7 +94,7 @@ namespace LightShow.Tests
             Assert.Equal(0.0, app.On(() => app.Form.Opacity));
         }
 
-        // Job 2: mute state, then volume level, each acknowledged, then the tray icon.
+        // Mute state, then volume level, each acknowledged, then the tray icon.
         [Fact]
         public void Step02_HandshakePushesMuteThenVolumeThenShowsTheIcon()
         {
@@ -103,14 +103,14 @@ namespace LightShow.Tests
             Assert.True(app.Get<NotifyIcon>("notifyIcon1").Visible);
         }
 
-        // Job 13: Init restores the saved colour 0x421 with effect 9, SetColor's word.
+        // Init restores the saved colour 0x421 with effect 9, SetColor's word.
         [Fact]
         public void Step03_InitRestoresTheSavedLighting()
         {
             Assert.Contains("command 231 268477473", StandIn.Since(app.Start));
         }
 
-        // Job 3: a change on the computer is reported, mute first, then the level.
+        // A change on the computer is reported, mute first, then the level.
         [Fact]
         public void Step04_VolumeAndMuteChangesAreReported()
         {
@@ -123,7 +123,7 @@ namespace LightShow.Tests
             Assert.True(StandIn.Printed(mark, "command 177 5"));
         }
 
-        // The eight levels of jobs 3 and 4: each bucket entered at its upper and its lower edge.
+        // The eight volume levels: each bucket entered at its upper and its lower edge.
         [Fact]
         public void Step05_VolumeFallsIntoItsLevel()
         {
@@ -141,7 +141,7 @@ namespace LightShow.Tests
             Assert.Empty(StandIn.Since(last));
         }
 
-        // Job 4: the hardware level sets the system volume, and the change is not sent back.
+        // The hardware level sets the system volume, and the change is not sent back.
         [Fact]
         public void Step06_HardwareVolumeKeySetsTheVolume()
         {
@@ -156,7 +156,7 @@ namespace LightShow.Tests
             Assert.Empty(StandIn.Since(mark));
         }
 
-        // Job 5: the mute key toggles the system mute, and its own notification is swallowed.
+        // The mute key toggles the system mute, and its own notification is swallowed.
         [Fact]
         public void Step07_MuteKeyTogglesMuteSilently()
         {
@@ -169,7 +169,7 @@ namespace LightShow.Tests
             Assert.Empty(StandIn.Since(mark));
         }
 
-        // Job 6: the profile key steps through the profiles, names each and fades out.
+        // The profile key steps through the profiles, names each and fades out.
         [Fact]
         public void Step08_SoundProfileKeyNamesTheNextProfile()
         {
@@ -184,7 +184,7 @@ namespace LightShow.Tests
             Assert.True(StandIn.WaitUntil(() => app.On(() => label.Text) == "", 5000));
         }
 
-        // Job 7: 250 does nothing; 177 passes command 196 on.
+        // Code 250 does nothing; 177 passes command 196 on.
         [Fact]
         public void Step09_ServiceCodesPassCommandsOn()
         {
@@ -195,7 +195,7 @@ namespace LightShow.Tests
             Assert.StartsWith("command 196 ", StandIn.Since(mark)[0]);
         }
 
-        // Job 8: the Beep item turns the beep off and on.
+        // The Beep item turns the beep off and on.
         [Fact]
         public void Step10_BeepMenuTogglesTheBeep()
         {
@@ -205,7 +205,7 @@ namespace LightShow.Tests
             Assert.True(app.Get<bool>("BeepEnable"));
         }
 
-        // Job 9: a colour key time is sent with command 205 and checked alone.
+        // A colour key time is sent with command 205 and checked alone.
         [Fact]
         public void Step11_ColorKeyMenuSendsTheTime()
         {
@@ -216,7 +216,7 @@ namespace LightShow.Tests
             Assert.Equal(new[] { false, false, true, false }, items.Select(item => app.Get<ToolStripMenuItem>(item).Checked));
         }
 
-        // Job 12: Alt+F4 is swallowed.
+        // Alt+F4 is swallowed.
         [Fact]
         public void Step12_AltF4IsSwallowed()
         {
@@ -226,7 +226,7 @@ namespace LightShow.Tests
             Assert.True(keys.Handled);
         }
 
-        // Job 11: Mono never raises PowerModeChanged, so the handler is called as it would raise it.
+        // Mono never raises PowerModeChanged, so the handler is called as it would raise it.
         // After resume the speaker is read again, profile 13 is set and the menu is back to 5 second.
         [Fact]
         public void Step13_ResumeReadsTheSpeakerAgain()
@@ -242,7 +242,7 @@ namespace LightShow.Tests
             Assert.True(app.Get<bool>("MuteNow"));
         }
 
-        // Job 10: Exit ends the program.
+        // Exit ends the program.
         [Fact]
         public void Step99_ExitEndsTheProgram()
         {

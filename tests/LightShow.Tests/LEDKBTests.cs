@@ -152,7 +152,7 @@ namespace LightShow.Tests
             Assert.Equal(new[] { "command 231 268436513" }, StandIn.Commands(mark, 1));
         }
 
-        // Job 13 beside the program's own start: another saved effect, then none.
+        // Init beside the program's own start: another saved effect, then none.
         [Fact]
         public void InitRestoresTheSavedEffectOnly()
         {
