@@ -375,7 +375,7 @@ namespace HotKey
             }
             try
             {
-                string[] strArray;
+                string[] parts;
                 string Message = e.Entry.Message;
                 if (Message == "Hotkey Star")
                 {
@@ -384,9 +384,9 @@ namespace HotKey
                     VolumeInitUse.Start();
                     new LightShow.Init().Show();
                 }
-                else if ((strArray = Message.Split(new char[] { '^' }))[0] == "Arg001")
+                else if ((parts = Message.Split(new char[] { '^' }))[0] == "Arg001")
                 {
-                    code = Convert.ToInt32(strArray[1]);
+                    code = Convert.ToInt32(parts[1]);
                     Hide();
                     switch (code)
                     {
@@ -487,13 +487,13 @@ namespace HotKey
                             return;
                     }
                 }
-                else if (strArray[0] == "Arg068")
+                else if (parts[0] == "Arg068")
                 {
                     // A level 0..7 arrives from the hardware. ECAdj stays true while the volume is
                     // applied so the resulting notification is not sent back. Any other level
                     // keeps the previous _volume and LED values.
                     ECAdj = true;
-                    code = Convert.ToInt32(strArray[1]);
+                    code = Convert.ToInt32(parts[1]);
                     Beep();
                     switch (code)
                     {
