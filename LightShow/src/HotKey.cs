@@ -619,6 +619,8 @@ namespace HotKey
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // Mono's NotifyIcon is not in components, so it is taken down here, not by its finalizer.
+            notifyIcon1.Visible = false;
             Application.Exit();
         }
 

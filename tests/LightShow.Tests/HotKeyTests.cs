@@ -242,12 +242,14 @@ namespace LightShow.Tests
             Assert.True(app.Get<bool>("MuteNow"));
         }
 
-        // Exit ends the program.
+        // Exit ends the program and takes the tray icon down first.
         [Fact]
         public void Step99_ExitEndsTheProgram()
         {
+            NotifyIcon icon = app.Get<NotifyIcon>("notifyIcon1");
             app.Click("exitToolStripMenuItem");
             Assert.True(app.Program.Join(10000));
+            Assert.False(icon.Visible);
         }
     }
 }
